@@ -95,9 +95,13 @@ namespace Autodesk.Ace.AceMigrationUtil
                 }
 
                 string[] entities = curLine.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                // A line with a known key but no value after the comma throws
-                // IndexOutOfRangeException, since entities[1] is missing. If a key repeats, its
-                // last occurrence wins.
+                // A line with no value after the comma is skipped. If a key repeats, its last
+                // occurrence wins.
+                if (entities.Length < 2)
+                {
+                    continue;
+                }
+
                 switch (entities[0])
                 {
                     case "WD_CAT":
@@ -186,11 +190,15 @@ namespace Autodesk.Ace.AceMigrationUtil
                 int lastWordStartIdx = path.LastIndexOf("%");
                 // Skipping two characters past the last '%' assumes a separator follows it. For
                 // example, "%A%\lib" keeps "lib" and combines it with A's mapped path,
-                // lower-cased.
+                // lower-cased. With nothing after the token, the mapped path is the result.
                 if (lastWordStartIdx + 2 < path.Length)
                 {
                     string secondWord = path.Substring(lastWordStartIdx + 2);
                     path = Path.Combine(resultPath, secondWord).ToLower(CultureInfo.CurrentCulture);
+                }
+                else if (resultPath.Length > 0)
+                {
+                    path = resultPath;
                 }
             }
 

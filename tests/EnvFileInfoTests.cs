@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using System.IO;
 using Autodesk.Ace.AceMigrationUtil;
 using Xunit;
@@ -30,11 +31,14 @@ namespace Autodesk.Ace.AceMigrationUtil.Tests
             MigrationSettings.Instance.SelectedProductPaths["%PROD%"] = "C:\\Product\\Data";
 
             EnvFileInfo info = new EnvFileInfo(Common.ReadFileInfo(file), file);
+            EnvFileInfo bare = new EnvFileInfo(new Collection<string> { "WD_CAT,%PROD%", "WD_SLB," }, file);
             MigrationSettings.Instance.SelectedProductPaths.Clear();
 
             Assert.Equal(Path.Combine("c:\\product\\data", "catalogs") + "\\", info.CatalogPath);
             Assert.Equal("C:\\Symbols\\", info.WdSlb);
             Assert.Equal("C:\\User\\Circuits\\", info.WdUsercktdir);
+            Assert.Equal("c:\\product\\data\\", bare.CatalogPath);
+            Assert.Equal(string.Empty, bare.WdSlb);
         }
     }
 }
