@@ -22,22 +22,24 @@ namespace Autodesk.Ace.AceMigrationUtil
                 // The current language is passed first as "-L <lang>", ahead of the caller's
                 // arguments.
                 cmdLine = "-L " + AceMgdUtils.General.GetCurrentLanguage() + " " + cmdLine;
-                Process process = new Process();
-                // The merge program is expected in an "Acade" folder under the application base
-                // directory.
-                ProcessStartInfo startInfo = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Acade\\aceDbMergeUtil.exe"));
-                startInfo.UseShellExecute = false;
-                startInfo.Arguments = cmdLine;
-                startInfo.RedirectStandardOutput = true;
-                process.StartInfo = startInfo;
-
-                process.Start();
-
-                // Success is only an exact standard output of "1"; any trailing newline or extra
-                // text counts as failure. ReadToEnd blocks until the program closes its output.
-                if (process.StandardOutput.ReadToEnd().Equals("1"))
+                using (Process process = new Process())
                 {
-                    return true;
+                    // The merge program is expected in an "Acade" folder under the application base
+                    // directory.
+                    ProcessStartInfo startInfo = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Acade\\aceDbMergeUtil.exe"));
+                    startInfo.UseShellExecute = false;
+                    startInfo.Arguments = cmdLine;
+                    startInfo.RedirectStandardOutput = true;
+                    process.StartInfo = startInfo;
+
+                    process.Start();
+
+                    // Success is only an exact standard output of "1"; any trailing newline or extra
+                    // text counts as failure. ReadToEnd blocks until the program closes its output.
+                    if (process.StandardOutput.ReadToEnd().Equals("1"))
+                    {
+                        return true;
+                    }
                 }
             }
             catch
