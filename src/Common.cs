@@ -107,9 +107,8 @@ namespace Autodesk.Ace.AceMigrationUtil
                         ////else if pathOnly is false, should have file extension and it should not be "*"
                         if (!validExts.Contains("*"))
                         {
-                            // This is a substring test, so "ds" passes against "dwg;dsx" as well
-                            // as an exact extension.
-                            if (string.IsNullOrEmpty(ext) || !validExts.Contains(ext))
+                            // The extension must equal one entry of the list, such as "dwg;dsx".
+                            if (string.IsNullOrEmpty(ext) || Array.IndexOf(validExts.Split(';'), ext) < 0)
                             {
                                 return false;
                             }
@@ -350,6 +349,11 @@ namespace Autodesk.Ace.AceMigrationUtil
                 if (!string.IsNullOrEmpty(Path.GetExtension(filePath)))
                 {
                     direct = Path.GetDirectoryName(filePath);
+                    // A bare file name lies in the current directory, not the drive root.
+                    if (direct.Length == 0)
+                    {
+                        direct = ".";
+                    }
                 }
                 else
                 {
