@@ -148,20 +148,20 @@ namespace Autodesk.Ace.AceMigrationUtil
 
             // Each %NAME% token, including its percent signs, is looked up in
             // SelectedProductPaths, and the results are joined in order.
-            int firstWortStartIdx = path.IndexOf("%");
+            int firstWordStartIdx = path.IndexOf("%");
             int firstWordEndIdx = -1;
-            if (firstWortStartIdx > -1)
+            if (firstWordStartIdx > -1)
             {
                 string curString = path;
-                while (firstWortStartIdx > -1)
+                while (firstWordStartIdx > -1)
                 {
-                    firstWortStartIdx = curString.IndexOf("%");
-                    if (firstWortStartIdx == -1 || ((firstWortStartIdx + 1) >= curString.Length))
+                    firstWordStartIdx = curString.IndexOf("%");
+                    if (firstWordStartIdx == -1 || ((firstWordStartIdx + 1) >= curString.Length))
                     {
                         break;
                     }
 
-                    curString = curString.Substring(firstWortStartIdx + 1);
+                    curString = curString.Substring(firstWordStartIdx + 1);
 
                     firstWordEndIdx = curString.IndexOf("%");
                     if (firstWordEndIdx == -1)
@@ -178,13 +178,13 @@ namespace Autodesk.Ace.AceMigrationUtil
                         resultPath = Path.Combine(resultPath, firstWordPath).ToLower(CultureInfo.CurrentCulture);
                     }
 
-                    firstWortStartIdx = firstWordEndIdx;
-                    if ((firstWortStartIdx + 1) >= curString.Length)
+                    firstWordStartIdx = firstWordEndIdx;
+                    if ((firstWordStartIdx + 1) >= curString.Length)
                     {
                         break;
                     }
 
-                    curString = curString.Substring(firstWortStartIdx + 1);
+                    curString = curString.Substring(firstWordStartIdx + 1);
                 }
 
                 int lastWordStartIdx = path.LastIndexOf("%");
