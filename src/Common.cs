@@ -335,11 +335,11 @@ namespace Autodesk.Ace.AceMigrationUtil
                     return string.Empty;
                 }
 
-                string[] file = filePath.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] files = filePath.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 ////Handling the case: "E:\Folder1\file1.ext;E:\Folder2\file2.ext".
-                if (file.Length > 1)
+                if (files.Length > 1)
                 {
-                    filePath = file[0];
+                    filePath = files[0];
                 }
 
                 string direct = string.Empty;
